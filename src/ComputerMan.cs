@@ -372,9 +372,7 @@ public class ComputerMan : MonoBehaviour,IMonster
     {
         if(cMMoveState == CMMoveState.attack)
         {
-            // This uses the same hp 60 threshold that entered phase 3. Since hp is already at or
-            // below 60 here, phase 3 passes into phase 4 on its first frame.
-            if(gameObject.GetComponent<ComputerManData>().hp <= 60)
+            if(gameObject.GetComponent<ComputerManData>().hp <= 40)
             {
                 cMSkillState = CMSkillState.Skill1;
                 cMState = CMState.State4;

@@ -18,7 +18,10 @@ public class Ui_Skill : Singleton<Ui_Skill>
     // Update is called once per frame
     void Update()
     {
-
+        if (is_drag)
+        {
+            RankSkill();
+        }
     }
 
     /// <summary>

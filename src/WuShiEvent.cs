@@ -99,9 +99,10 @@ public class WuShiEvent : MonoBehaviour
     {
         if (s == "uu")
         {
-            // For this point only position is set; orientation is left as the pool returns it.
             GameObject obj = Singleton<GameObjectPoolManager>.Instance.GetObj(bullet_attack1);
             obj.transform.position = shootPos[0].transform.position;
+            var fDir = -(obj.transform.position - Singleton<Player>.Instance.transform.position).normalized;
+            obj.transform.right = new Vector3(fDir.x, fDir.y, gameObject.transform.right.z);
         }
         else if (s == "ud")
         {

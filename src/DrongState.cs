@@ -1,0 +1,7 @@
+public enum DrongState
+{
+    walk,
+    attack,
+    mofa,
+    dead
+}

@@ -1,0 +1,6 @@
+public interface IBuffer
+{
+    string GetName();
+
+    void BufferUpdate();
+}

@@ -1,0 +1,6 @@
+public interface IBulletObj
+{
+    void Boom();
+
+    bool Is_notParent();
+}

@@ -1,0 +1,4 @@
+public interface IMonster
+{
+    void CombineOver();
+}

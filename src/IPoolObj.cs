@@ -1,0 +1,4 @@
+public interface IPoolObj
+{
+    string GetName();
+}

@@ -1,0 +1,7 @@
+namespace Person
+{
+    public class LevelCode
+    {
+        public static int ID_Null;
+    }
+}

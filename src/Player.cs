@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Player : Singleton<Player>
+{
+    public GameObject player_l;
+
+    public GameObject shield_ef;
+
+    public GameObject shield_ef_ahead;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerEvent : Singleton<PlayerEvent>
+{
+    public Vector2 shockDir;
+}

@@ -1,0 +1,28 @@
+// Stand-in for the Unity engine's Component: a part of a GameObject.
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+
+        public Transform transform => gameObject.transform;
+
+        public override string name
+        {
+            get => gameObject.name;
+            set => gameObject.name = value;
+        }
+
+        public string tag
+        {
+            get => gameObject.tag;
+            set => gameObject.tag = value;
+        }
+
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
+
+        internal virtual void OnCopied(Component source)
+        {
+        }
+    }
+}
