@@ -17,7 +17,5 @@ namespace UnityEngine
         }
 
         public static Color red => new Color(1, 0, 0, 1);
-
-        public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
     }
 }

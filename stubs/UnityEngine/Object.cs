@@ -34,13 +34,9 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) => !(a == b);
 
-        public static implicit operator bool(Object o) => !IsNull(o);
-
         public override bool Equals(object other) => other is Object o ? this == o : other is null && destroyed;
 
         public override int GetHashCode() => base.GetHashCode();
-
-        public override string ToString() => name;
 
         public static T Instantiate<T>(T original) where T : Object
         {
