@@ -21,6 +21,7 @@ public class BaseGameObjectPool : MonoBehaviour
         {
             obj = Instantiate(prefab);
             obj.name = prefab.name;
+            KeepUnderPool(obj);
         }
         obj.SetActive(true);
         return obj;
@@ -29,14 +30,22 @@ public class BaseGameObjectPool : MonoBehaviour
     public void Remove(GameObject obj)
     {
         obj.SetActive(false);
+        KeepUnderPool(obj);
+        if (!freeObjs.Contains(obj))
+        {
+            freeObjs.Enqueue(obj);
+        }
+    }
+
+    /// <summary>
+    /// A copy sits under this pool's object unless its IBulletObj says it need not.
+    /// </summary>
+    private void KeepUnderPool(GameObject obj)
+    {
         IBulletObj bullet = obj.GetComponent<IBulletObj>();
         if (bullet == null || !bullet.Is_notParent())
         {
             obj.transform.SetParent(transform);
-        }
-        if (!freeObjs.Contains(obj))
-        {
-            freeObjs.Enqueue(obj);
         }
     }
 }

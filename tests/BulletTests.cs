@@ -54,14 +54,10 @@ public class BulletTests : SceneTest
     public void WallCollisionHidesPoolsOrBoomsEachBulletTag()
     {
         WallCollision wall = New<WallCollision>("wall");
-        GameObject Hit(string tag, GameObject parent = null, bool bulletObj = false)
+        GameObject Hit(string tag, GameObject parent = null)
         {
             GameObject bullet = New<CircleCollider2D>(tag).gameObject;
             bullet.tag = tag;
-            if (bulletObj)
-            {
-                bullet.AddComponent<BulletMonster>();
-            }
             bullet.transform.SetParent(parent?.transform);
             wall.gameObject.SendMessage("OnTriggerEnter2D", bullet.GetComponent<Collider2D>());
             return bullet;
@@ -80,10 +76,14 @@ public class BulletTests : SceneTest
         Hit("EnemyBulletWard", wardParent.gameObject);
         Assert.False(wardParent.gameObject.activeSelf);
         Assert.Equal("wardParent", wardParent.transform.parent.name);
-        GameObject plain = new GameObject("plain");
-        GameObject lone = Hit("EnemyBulletWard", plain, true);
-        Assert.True(plain.activeSelf);
+        GameObject prefab = Prefab("ward");
+        prefab.tag = "EnemyBulletWard";
+        prefab.AddComponent<CircleCollider2D>();
+        prefab.AddComponent<BulletMonster>();
+        GameObject lone = GameObjectPoolManager.Instance.GetObj(prefab);
+        wall.gameObject.SendMessage("OnTriggerEnter2D", lone.GetComponent<Collider2D>());
         Assert.False(lone.activeSelf);
-        Assert.Equal("EnemyBulletWard", lone.transform.parent.name);
+        Assert.True(lone.transform.parent.gameObject.activeSelf);
+        Assert.Same(lone, GameObjectPoolManager.Instance.GetObj(prefab));
     }
 }
