@@ -139,14 +139,16 @@ public class ComputerManScene
     }
 
     /// <summary>
-    /// Plays one frame and raises the attack clip's event on the frame the clip starts.
+    /// Plays one frame and raises the attack clip's event on the frame the clip starts, and again
+    /// each time the playing clip's time passes a whole number, as a looping clip's event fires
+    /// on every cycle.
     /// </summary>
     public void Step(float deltaTime)
     {
         Engine.Step(deltaTime);
         bool playing = animation.IsPlaying("attack");
         float t = animation["attack"].normalizedTime;
-        if (playing && (!attackWasPlaying || t < attackTime))
+        if (playing && (!attackWasPlaying || t < attackTime || (int)t > (int)attackTime))
         {
             boss.SendMessage("ComputerManAttack");
         }
