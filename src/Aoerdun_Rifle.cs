@@ -23,6 +23,7 @@ public class Aoerdun_Rifle : StateMachineBehaviour
         // After time seconds (3 by default), the stored count drops to 0 and laser is raised.
         if (timeTemp >= time)
         {
+            timeTemp = 0;
             animator.SetFloat("GunR_time", 0f);
             animator.SetBool("laser", true);
         }

@@ -8,7 +8,7 @@ public class BufferMiddle : Singleton<BufferMiddle>
     public List<GameObject> bufferPool = new List<GameObject>();
     /// <summary>
     /// Lists prefab files on disk, then loads each one by name through Resources. The ".meta"
-    /// companions are skipped.
+    /// companions and files that are not prefabs are skipped.
     /// </summary>
     public void CreatAllBuffer()
     {
@@ -23,17 +23,18 @@ public class BufferMiddle : Singleton<BufferMiddle>
             for (int i = 0; i < files.Length; i++)
             {
 
-                if (!files[i].Name.EndsWith(".meta"))
+                if (!files[i].Name.EndsWith(".meta") && files[i].Name.Contains(".prefab"))
                 {
-                    // Every other file here must contain ".prefab". Otherwise LastIndexOf returns
-                    // -1 and Remove throws.
                     string abc = files[i].Name.Remove(files[i].Name.LastIndexOf(".prefab"));
                     Debug.Log(abc);
 
-                    // Resources.Load returns null when nothing is found at that path, and the null
-                    // is still added to the pool.
+                    // Resources.Load returns null when nothing is found at that path; that file is
+                    // left out of the pool.
                     var textObj = Resources.Load(path_ + abc, typeof(GameObject)) as GameObject;
-                    bufferPool.Add(textObj);
+                    if (textObj != null)
+                    {
+                        bufferPool.Add(textObj);
+                    }
                 }
             }
         }

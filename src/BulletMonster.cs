@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Pooled enemy bullet that can fly itself toward where the player stood at Start and expire after
-/// over_time seconds.
+/// Pooled enemy bullet that can fly itself toward where the player stood when it was fired and
+/// expire after over_time seconds.
 /// </summary>
 public class BulletMonster : MonoBehaviour, IPoolObj,IBulletObj
 {
@@ -25,17 +25,29 @@ public class BulletMonster : MonoBehaviour, IPoolObj,IBulletObj
 
     public float shockForce;//抖动强度
 
+    bool is_aimed;//本次启用后是否已瞄准
+
     // Start is called before the first frame update
     void Start()
     {
         if (self_move)
         {
-            // The aim is captured once, so the bullet flies straight rather than homing.
+            // The aim is captured once each time it is fired, so the bullet flies straight rather
+            // than homing.
             v = (gameObject.transform.position - Player.Instance.transform.position).normalized;
             v.z = 0;
             // Points the sprite's right axis along the flight direction.
             transform.right = -v;
+            is_aimed = true;
         }
+    }
+
+    private void OnEnable()
+    {
+        // A bullet taken again from the pool gets no second Start: it aims again on its next
+        // frame and its timer counts from zero.
+        is_aimed = false;
+        over_time_temp = 0;
     }
 
     // Update is called once per frame
@@ -44,6 +56,10 @@ public class BulletMonster : MonoBehaviour, IPoolObj,IBulletObj
 
         if (self_move)
         {
+            if (!is_aimed)
+            {
+                Start();
+            }
             gameObject.transform.position -= v * Time.deltaTime * speed;
         }
 

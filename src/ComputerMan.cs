@@ -340,6 +340,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                     lastAniCilp = "attack";
                     ani.Play("attack");
                     ScatterBullet_CM_State2();
+                    lastAniCilp = "0";
                     ChangeSkill();
                     timeTemp3 = 0;
                     return;
@@ -351,8 +352,6 @@ public class ComputerMan : MonoBehaviour,IMonster
                 timeTemp3 += Time.deltaTime;
                 if (timeTemp3 >= 2)
                 {
-                    // The skill changes every 2 seconds even if the volley was skipped because the
-                    // last clip was already "attack".
                     if(lastAniCilp != "attack")
                     {
                         lastAniCilp = "attack";
@@ -360,6 +359,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                         CircleBoMultiple_CM_State2();
                     }
                     
+                    lastAniCilp = "0";
                     ChangeSkill();
                     timeTemp3 = 0;
                     

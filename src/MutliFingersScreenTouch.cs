@@ -10,7 +10,7 @@ public class MutliFingersScreenTouch : MonoBehaviour {
 	
 	}
 	
-	void OnDestroy(){
+	void OnDisable(){
 		EasyTouch.On_TouchStart -= On_TouchStart;
 	
 	}

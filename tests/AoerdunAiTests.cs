@@ -74,6 +74,26 @@ public class AoerdunAiTests : SceneTest
     }
 
     [Fact]
+    public void RifleRaisesLaserAfterItsTimeThenCountsAgainFromZero()
+    {
+        NewPlayer(0, -10);
+        Animator boss = Boss();
+        Aoerdun_Rifle rifle = new Aoerdun_Rifle();
+        rifle.OnStateEnter(boss, default, 0);
+        for (int i = 0; i < 200 && !boss.GetBool("laser"); i++)
+        {
+            Engine.Step(0.02f);
+            rifle.OnStateUpdate(boss, default, 0);
+        }
+        Assert.True(boss.GetBool("laser"));
+        boss.SetBool("laser", false);
+        Engine.Step(0.02f);
+        rifle.OnStateUpdate(boss, default, 0);
+        Assert.False(boss.GetBool("laser"));
+        Assert.Equal(0.02f, boss.GetFloat("GunR_time"), 3);
+    }
+
+    [Fact]
     public void WalkBehaviourStepsMirroredTowardALeftPlayerAndEndsAfterItsTime()
     {
         NewPlayer(-10, -10);

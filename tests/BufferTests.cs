@@ -27,4 +27,14 @@ public class BufferTests : SceneTest
         manage.BufferObj.Add(buffer.gameObject);
         Assert.Contains("sssaa", Logged(() => Frames(1)));
     }
+
+    [Fact]
+    public void AListedPrefabThatResourcesCannotLoadStaysOutOfThePool()
+    {
+        BufferMiddle middle = New<BufferMiddle>("BufferMiddle");
+        Frames(1);
+        Assert.Empty(middle.bufferPool);
+        middle.Buffer_type1(new GameObject("target"), 1, "FireBuffer");
+        Assert.Null(Object.FindObjectOfType<FireBuffer_E>());
+    }
 }

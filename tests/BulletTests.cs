@@ -3,15 +3,22 @@ using Xunit;
 
 public class BulletTests : SceneTest
 {
-    [Fact]
-    public void BulletMonsterFliesAtWhereThePlayerStoodAndTimesOutIntoThePool()
+    /// <summary>A bullet prefab that flies itself at the player and times out after 1 s.</summary>
+    static GameObject FlyingBullet()
     {
-        NewPlayer(0, -10);
         GameObject prefab = Prefab("bullet");
         BulletMonster settings = prefab.AddComponent<BulletMonster>();
         settings.self_move = true;
         settings.time_over = true;
         settings.over_time = 1;
+        return prefab;
+    }
+
+    [Fact]
+    public void BulletMonsterFliesAtWhereThePlayerStoodAndTimesOutIntoThePool()
+    {
+        NewPlayer(0, -10);
+        GameObject prefab = FlyingBullet();
         GameObject bullet = GameObjectPoolManager.Instance.GetObj(prefab);
         Frames(25);
         Near(new Vector3(0, -3.5f, 0), bullet.transform.position, 0.05f);
@@ -19,6 +26,24 @@ public class BulletTests : SceneTest
         Frames(30);
         Assert.False(bullet.activeSelf);
         Assert.Equal(0, bullet.GetComponent<BulletMonster>().over_time_temp);
+    }
+
+    [Fact]
+    public void ABulletTakenAgainFromThePoolAimsAnewAndCountsItsTimeFromZero()
+    {
+        PlayerDate player = NewPlayer(0, -10);
+        GameObject prefab = FlyingBullet();
+        GameObject bullet = GameObjectPoolManager.Instance.GetObj(prefab);
+        Frames(10);
+        bullet.GetComponent<BulletMonster>().Boom();
+
+        player.transform.position = new Vector3(10, 0, 0);
+        Assert.Same(bullet, GameObjectPoolManager.Instance.GetObj(prefab));
+        bullet.transform.position = Vector3.zero;
+        Frames(45);
+        Assert.True(bullet.activeSelf);
+        Near(new Vector3(6.3f, 0, 0), bullet.transform.position, 0.05f);
+        Near(new Vector3(1, 0, 0), bullet.transform.right);
     }
 
     [Fact]

@@ -41,6 +41,23 @@ public class ComputerManTests : SceneTest
     }
 
     [Fact]
+    public void Phase2Skill3FiresTheMultipleCircleVolleyAfterSkill2()
+    {
+        ComputerMan cm = scene.computerMan;
+        cm.cMState = ComputerMan.CMState.State2;
+        cm.cMSkillState = ComputerMan.CMSkillState.Skill2;
+        scene.data.hp = 70;
+        for (int i = 0; i < 200 && !scene.animation.IsPlaying("attack"); i++)
+        {
+            Engine.Step(0.02f);
+        }
+        cm.cMSkillState = ComputerMan.CMSkillState.Skill3;
+        Frames(110);
+        cm.enabled = false;
+        Assert.Equal(40, Fire(() => { }, 1.6f));
+    }
+
+    [Fact]
     public void PlayerBulletInTheTriggerCostsOneHpAndGoesBackToThePool()
     {
         scene.data.hp = 2;

@@ -61,5 +61,11 @@ public class TouchTests : SceneTest
         Assert.Equal(2, touches.Length);
         Near(new Vector3(10, 20, 5), touches[1].transform.position);
         Assert.Equal(1, touches[1].fingerIndex);
+
+        screen.enabled = false;
+        EasyTouch.RaiseTouchStart(new Gesture { fingerIndex = 2 });
+        screen.enabled = true;
+        EasyTouch.RaiseTouchStart(new Gesture { fingerIndex = 3 });
+        Assert.Equal(3, Count<FingerTouch>());
     }
 }
