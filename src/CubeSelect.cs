@@ -10,7 +10,7 @@ public class CubeSelect : MonoBehaviour
         EasyTouch.On_SimpleTap += On_SimpleTap;
 	}
 	
-	void OnDestroy(){
+	void OnDisable(){
         EasyTouch.On_SimpleTap -= On_SimpleTap;
 	}
 	

@@ -12,6 +12,8 @@ public class ExChi : MonoBehaviour, IWardObj
 
     public bool is_demage;
 
+    bool is_sound;//本次显示是否已播放音效
+
     void Start()
     {
         // Hit radius is the distance to pos_h, measured once in Start, so moving pos_h after that
@@ -23,6 +25,7 @@ public class ExChi : MonoBehaviour, IWardObj
     {
         // Reset on every reuse from the pool, otherwise a recycled hazard could never hit again.
         is_demage = false;
+        is_sound = false;
         GetComponent<CircleCollider2D>().enabled = false;
     }
 
@@ -34,9 +37,12 @@ public class ExChi : MonoBehaviour, IWardObj
         {
             if (!is_demage)
             {
-                // The sound plays on every physics step of the window until the player is hit, not
-                // just once.
-                Singleton<AudioControl>.Instance.wushi_baozha.GetComponent<AudioSource>().Play();
+                // The sound plays once a showing, when the window opens.
+                if (!is_sound)
+                {
+                    is_sound = true;
+                    Singleton<AudioControl>.Instance.wushi_baozha.GetComponent<AudioSource>().Play();
+                }
                 if (Vector2.Distance(transform.position, Player.Instance.transform.position) <= r)
                 {
                     is_demage = true;

@@ -66,7 +66,7 @@ public class PlayerBehavori_dash : StateMachineBehaviour
         {
             if (Input.GetKeyDown(KeyCode.Space))
             {
-                player_l.gameObject.transform.position += new Vector3(0, -3, 0);
+                player_l.gameObject.transform.position += new Vector3(0, -10, 0);
             }
             else
             {

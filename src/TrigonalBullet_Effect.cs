@@ -20,8 +20,9 @@ public class TrigonalBullet_Effect : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Alpha rises by speed per second. With speed 2, the bullet is opaque after 0.5 s.
-        _alpha += Time.deltaTime *speed;
+        // Alpha rises by speed per second, then falls back once past 1. With speed 2, the bullet is
+        // opaque after 0.5 s.
+        _alpha += Time.deltaTime *speed * (_isFadeIn ? 1 : -1);
         _mat.color = new Color(_mat.color.r, _mat.color.g, _mat.color.b, _alpha);
         if (_alpha > 1)
         {

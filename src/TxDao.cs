@@ -16,8 +16,8 @@ public class TxDao : MonoBehaviour,IWardObj
     // Start is called before the first frame update
     void Start()
     {
-        // The radius is taken from this object, but the check below measures from pos_c.
-        r = Vector2.Distance(transform.position, pos_h.position);
+        // The radius is measured from pos_c, as the check below is.
+        r = Vector2.Distance(pos_c.position, pos_h.position);
     }
 
     private void OnEnable()

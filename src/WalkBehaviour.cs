@@ -26,10 +26,10 @@ public class WalkBehaviour : StateMachineBehaviour
         v_t = v;
         //写入玩家位置
         playPos = Singleton<Player>.Instance.transform;
-        // The x step is mirrored when the player is to the left of the boss.
+        // The x step is mirrored when the player is to the left of the boss, except for walks 1 and 5.
         if (playPos.position.x < animator.gameObject.transform.position.x)
         {
-            if (animator.GetInteger(name_s) != 1|| animator.GetInteger(name_s) != 5)
+            if (animator.GetInteger(name_s) != 1&& animator.GetInteger(name_s) != 5)
             {
                 v_t.x *= -1;
             }
