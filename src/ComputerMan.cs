@@ -37,7 +37,7 @@ public class ComputerMan : MonoBehaviour,IMonster
 
     string lastAniCilp;
 
-    ComputerMan.UseSkill useSkill;
+    UseSkill useSkill;
 
     ComputerManData cm_Data;
 

@@ -21,7 +21,7 @@ public class MutliFingersScreenTouch : MonoBehaviour {
 		if ( gesture.pickedObject == null){
 			// Places the marker 5 units from the camera along the touch ray.
 			Vector3 targetPosition = gesture.GetTouchToWorldPoint(5);
-			GameObject touch = Instantiate( touchGameObject, targetPosition, Quaternion.identity) as GameObject;
+			GameObject touch = Instantiate( touchGameObject, targetPosition, Quaternion.identity);
 			// Each copy is given the index of the finger that started it.
 			touch.GetComponent<FingerTouch>().InitTouch(gesture.fingerIndex);
 		}    
