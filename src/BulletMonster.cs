@@ -91,7 +91,7 @@ public class BulletMonster : MonoBehaviour, IPoolObj,IBulletObj
             ef1.transform.position = transform.position;
             // Turns the effect to match the bullet's heading in degrees. Acos only gives 0 to 180,
             // so a heading below the x axis gets mirrored.
-            ef1.GetComponent<ParticleSystem>().startRotation = Mathf.Acos(transform.right.x) * 180 / 3.1415927f;
+            ef1.GetComponent<ParticleSystem>().startRotation = Mathf.Acos(transform.right.x) * 180 / Mathf.PI;
             ef1.GetComponent<ParticleSystem>().Play();
         }
         transform.gameObject.SetActive(false);
