@@ -35,7 +35,7 @@ public class ComputerMan : MonoBehaviour,IMonster
 
     Animation ani;
 
-    string lastAniCilp;
+    string lastAniClip;
 
     UseSkill useSkill;
 
@@ -152,7 +152,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                 // final burst, which ends Skill1.
                 if (combineOver)
                 {
-                    lastAniCilp = "0";
+                    lastAniClip = "0";
                     combineOver = false;
                     ChangeSkill();
                     return;
@@ -164,18 +164,18 @@ public class ComputerMan : MonoBehaviour,IMonster
                 if (dis < 2f)
                 { 
                     CombineBullet_cir_cm_state1();
-                    // lastAniCilp keeps the attack clip from restarting every frame. Setting it to
+                    // lastAniClip keeps the attack clip from restarting every frame. Setting it to
                     // "0" on skill change allows the next attack.
-                    if (!ani.IsPlaying("attack") && lastAniCilp != "attack")
+                    if (!ani.IsPlaying("attack") && lastAniClip != "attack")
                     {
-                        lastAniCilp = "attack";
+                        lastAniClip = "attack";
                         Debug.Log("ssa");
                         ani.Play("attack");
                     }
                 }
                 else
                 {
-                    lastAniCilp = "run";
+                    lastAniClip = "run";
                     ani.Play("run");
                     transform.position -= directional.normalized * Time.deltaTime * 3;
                 }
@@ -187,7 +187,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                 timeTemp4 += Time.deltaTime;
                 if (timeTemp4 >= 6)
                 {
-                    lastAniCilp = "0";
+                    lastAniClip = "0";
                     ChangeSkill();
                     timeTemp4 = 0;
                     return;
@@ -195,7 +195,7 @@ public class ComputerMan : MonoBehaviour,IMonster
 
                 if (cMMoveForm == CMMoveForm.walk)
                 {
-                    lastAniCilp = "run";
+                    lastAniClip = "run";
                     ani.Play("run");
                     Vector3 directional = Player.Instance.transform.position - transform.position;
                     transform.position += directional.normalized * Time.deltaTime * 3;
@@ -207,7 +207,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                         // Random.Range with ints gives -10..9 on each axis. If both come out 0,
                         // normalizing gives a zero vector and the dash stays in place.
                         romDashPos = new Vector3(Random.Range(-10, 10), Random.Range(-10, 10), 0).normalized;
-                        lastAniCilp = "dash";
+                        lastAniClip = "dash";
                         ani.Play("dash");
                         Debug.Log("ssaszx");
                         // These skill methods only choose which shot useSkill will fire. The shot
@@ -226,13 +226,13 @@ public class ComputerMan : MonoBehaviour,IMonster
                         timeTemp3 = 0;
                         if(Random.Range(0, 100) < 50)
                         {
-                            lastAniCilp = "attack";
+                            lastAniClip = "attack";
                             ani.Play("attack");
                             circleBo();
                         }
                         else
                         {
-                            lastAniCilp = "attack";
+                            lastAniClip = "attack";
                             ani.Play("attack");
                             diretLight();
                         }
@@ -246,15 +246,15 @@ public class ComputerMan : MonoBehaviour,IMonster
                 timeTemp3 += Time.deltaTime;
                 if (timeTemp3 >= 5)
                 {
-                    lastAniCilp = "0";
+                    lastAniClip = "0";
                     ChangeSkill();
                     timeTemp3 = 0;
                     return;
                 }
-                if (ani.IsPlaying("attack")==false&&lastAniCilp != "attack")
+                if (ani.IsPlaying("attack")==false&&lastAniClip != "attack")
                 {
                     muddleShoot();
-                    lastAniCilp = "attack";
+                    lastAniClip = "attack";
                     ani.Play("attack");
                 }
             }
@@ -285,7 +285,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                 timeTemp4 += Time.deltaTime;
                 if (timeTemp4 >= 4)
                 {
-                    lastAniCilp = "0";
+                    lastAniClip = "0";
                     ChangeSkill();
                     timeTemp4 = 0;
                     return;
@@ -293,7 +293,7 @@ public class ComputerMan : MonoBehaviour,IMonster
 
                 if (cMMoveForm == CMMoveForm.walk)
                 {
-                    lastAniCilp = "run";
+                    lastAniClip = "run";
                     ani.Play("run");
                     Vector3 directional = Player.Instance.transform.position - transform.position;
                     transform.position += directional.normalized * Time.deltaTime * 3;
@@ -306,7 +306,7 @@ public class ComputerMan : MonoBehaviour,IMonster
                         cMMoveForm = CMMoveForm.romDash;
                         romDashPos = new Vector3(Random.Range(-10, 10), Random.Range(-10, 10), 0).normalized;
 
-                        lastAniCilp = "dash";
+                        lastAniClip = "dash";
                         ani.Play("dash");
                         Debug.Log("ssaszx2");
                         TrackBullet_CM_State2();
@@ -321,14 +321,14 @@ public class ComputerMan : MonoBehaviour,IMonster
                     {
                         cMMoveForm = CMMoveForm.walk;
                         timeTemp3 = 0;
-                        lastAniCilp = "attack";
+                        lastAniClip = "attack";
                         ani.Play("attack");
                     }
                 }
             }
             else if (cMSkillState == CMSkillState.Skill2)
             {
-                lastAniCilp = "run";
+                lastAniClip = "run";
                 // PlayQueued waits for the current clip, so the run can start after an attack has
                 // finished.
                 ani.PlayQueued("run");
@@ -337,10 +337,10 @@ public class ComputerMan : MonoBehaviour,IMonster
                 timeTemp3 += Time.deltaTime;
                 if (timeTemp3 >= 2)
                 {
-                    lastAniCilp = "attack";
+                    lastAniClip = "attack";
                     ani.Play("attack");
                     ScatterBullet_CM_State2();
-                    lastAniCilp = "0";
+                    lastAniClip = "0";
                     ChangeSkill();
                     timeTemp3 = 0;
                     return;
@@ -352,14 +352,14 @@ public class ComputerMan : MonoBehaviour,IMonster
                 timeTemp3 += Time.deltaTime;
                 if (timeTemp3 >= 2)
                 {
-                    if(lastAniCilp != "attack")
+                    if(lastAniClip != "attack")
                     {
-                        lastAniCilp = "attack";
+                        lastAniClip = "attack";
                         ani.Play("attack");
                         CircleBoMultiple_CM_State2();
                     }
                     
-                    lastAniCilp = "0";
+                    lastAniClip = "0";
                     ChangeSkill();
                     timeTemp3 = 0;
                     
@@ -380,7 +380,7 @@ public class ComputerMan : MonoBehaviour,IMonster
             }
             if(cMSkillState == CMSkillState.Skill1)
             {
-                lastAniCilp = "attack";
+                lastAniClip = "attack";
                 // Replaying attack every frame keeps its normalizedTime low, and the ChangeSkill
                 // check below relies on it reaching 1.
                 ani.Play("attack");
@@ -393,7 +393,7 @@ public class ComputerMan : MonoBehaviour,IMonster
             }
             else if (cMSkillState == CMSkillState.Skill2)
             {
-                lastAniCilp = "run";
+                lastAniClip = "run";
                 ani.Play("run");
                 Vector3 directional = Player.Instance.transform.position - transform.position;
                 transform.position += directional.normalized * Time.deltaTime * 3;
@@ -403,13 +403,13 @@ public class ComputerMan : MonoBehaviour,IMonster
                     timeTemp3 = 0;
                     if (Random.Range(0, 100) < 50)
                     {
-                        lastAniCilp = "attack";
+                        lastAniClip = "attack";
                         ani.Play("attack");
                         circleBo();
                     }
                     else
                     {
-                        lastAniCilp = "attack";
+                        lastAniClip = "attack";
                         ani.Play("attack");
                         diretLight();
                     }
@@ -432,7 +432,7 @@ public class ComputerMan : MonoBehaviour,IMonster
         {
             if (cMSkillState == CMSkillState.Skill1)
             {
-                lastAniCilp = "attack";
+                lastAniClip = "attack";
                 ani.Play("attack");
                 BlockadeLaser_CM_State4();
                 if (ani.IsPlaying("attack") && ani["attack"].normalizedTime >= 1)
@@ -443,7 +443,7 @@ public class ComputerMan : MonoBehaviour,IMonster
             }
             else if (cMSkillState == CMSkillState.Skill2)
             {
-                lastAniCilp = "attack";
+                lastAniClip = "attack";
                 ani.Play("attack");
                 CircleBoMultiple_CM_State4();
                 if (ani.IsPlaying("attack") && ani["attack"].normalizedTime >= 1)
@@ -526,7 +526,7 @@ public class ComputerMan : MonoBehaviour,IMonster
     /// </summary>
     public void ComputerManAttack()
     {
-        Debug.Log(lastAniCilp);
+        Debug.Log(lastAniClip);
         useSkill();
     }
 

@@ -27,7 +27,7 @@ public class CubeSelect : MonoBehaviour
 	void On_SimpleTap (Gesture gesture){
 		if ( gesture.pickedObject != null && gesture.pickedObject.name == "Cube"){
 			// Restores the previously picked cube first, so only one cube is red at a time.
-			ResteColor();
+			ResetColor();
 			
 			cube = gesture.pickedObject;
 			// Renderer.material gives each cube its own material copy, so other cubes keep their
@@ -37,7 +37,7 @@ public class CubeSelect : MonoBehaviour
 	}
 	#endregion
 	
-	private  void ResteColor(){
+	private  void ResetColor(){
 		if ( cube != null){
 			// Byte colour values are divided by 255 to fit Unity's 0–1 range.
 			cube.GetComponent<Renderer>().material.color = new Color( 60f/255f,143f/255f,201f/255f,1);
