@@ -28,11 +28,11 @@ public class Aoerdun_Rifle : StateMachineBehaviour
             animator.SetBool("laser", true);
         }
 
-        Vector3 lo = Singleton<Player>.Instance.transform.position - animator.transform.position;
-        float a = System.Math.Abs(Vector3.Angle(-animator.transform.up, lo));
+        Vector3 dir = Singleton<Player>.Instance.transform.position - animator.transform.position;
+        float angle = System.Math.Abs(Vector3.Angle(-animator.transform.up, dir));
         // The band is (ar.y, ar.x] in degrees from the boss's down axis. Outside it, GunR_Num is
         // set to 0.
-        if (!(a <= ar.x && a > ar.y))
+        if (!(angle <= ar.x && angle > ar.y))
         {
             animator.SetInteger("GunR_Num",0);
         }

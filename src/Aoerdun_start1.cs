@@ -10,7 +10,7 @@ public class Aoerdun_start1 : StateMachineBehaviour
         animator.SetBool("idle", false);
         playPos = Singleton<Player>.Instance.transform;
 
-        float jl = Vector3.Distance(playPos.position, animator.gameObject.transform.position);
+        float distance = Vector3.Distance(playPos.position, animator.gameObject.transform.position);
         // This check comes first. Once disNum reaches 2 in state 0, the boss switches to state 2
         // whatever the distance.
         if (animator.GetInteger("disNum") == 2 && animator.GetInteger("state")==0)
@@ -18,7 +18,7 @@ public class Aoerdun_start1 : StateMachineBehaviour
             animator.SetBool("turn_state2", true);
             animator.SetInteger("state", 2);
         }// 近战攻击 
-        else if (jl < 4)
+        else if (distance < 4)
         {
             // A kick happens only when kickNum is 2, state is 0 and the roll lands on 50 or more.
             // Every other case is melee.

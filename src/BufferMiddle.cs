@@ -25,15 +25,15 @@ public class BufferMiddle : Singleton<BufferMiddle>
 
                 if (!files[i].Name.EndsWith(".meta") && files[i].Name.Contains(".prefab"))
                 {
-                    string abc = files[i].Name.Remove(files[i].Name.LastIndexOf(".prefab"));
-                    Debug.Log(abc);
+                    string prefabName = files[i].Name.Remove(files[i].Name.LastIndexOf(".prefab"));
+                    Debug.Log(prefabName);
 
                     // Resources.Load returns null when nothing is found at that path; that file is
                     // left out of the pool.
-                    var textObj = Resources.Load(path_ + abc, typeof(GameObject)) as GameObject;
-                    if (textObj != null)
+                    var prefab = Resources.Load(path_ + prefabName, typeof(GameObject)) as GameObject;
+                    if (prefab != null)
                     {
-                        bufferPool.Add(textObj);
+                        bufferPool.Add(prefab);
                     }
                 }
             }

@@ -49,11 +49,11 @@ public class WalkBehaviour : StateMachineBehaviour
         //模拟移动位置
         animator.gameObject.transform.position += v_t * Time.deltaTime* speed;
 
-        Vector3 lo = Singleton<Player>.Instance.transform.position - animator.transform.position;
-        float a = System.Math.Abs(Vector3.Angle(-animator.transform.up, lo));
+        Vector3 dir = Singleton<Player>.Instance.transform.position - animator.transform.position;
+        float angle = System.Math.Abs(Vector3.Angle(-animator.transform.up, dir));
         // The walk parameter also drops to 0 whenever the player leaves the (ar.y, ar.x] band
         // measured from the down axis.
-        if (!(a <= ar.x && a > ar.y))
+        if (!(angle <= ar.x && angle > ar.y))
         {
             animator.SetInteger(name_s, 0);
         }
